@@ -4,9 +4,6 @@ using UnityEngine.UI;
 
 public partial class collisionDetect : MonoBehaviour 
 {
-	public GameObject particlesEmit;
-	bool ElectricShockAnim1;
-	bool HeadShockAnim1;
 	/// <summary>
 	/// Alternates the ElectricShock image between two frames on each call. The flag starts false,
 	/// so the first call shows "shocked".

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using ChartboostSDK;
-using UnityEngine.SocialPlatforms;
 using System.Collections.Generic;
 using SelteMex;
 

@@ -2,9 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SceneManagement;
-using UnityEngine.SceneManagement;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// This class handles every drag, tap and button callback of the treatment scene. It finds scene

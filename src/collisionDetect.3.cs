@@ -4,7 +4,6 @@ using UnityEngine.UI;
 
 public partial class collisionDetect : MonoBehaviour
 {
-    SoundEffectPlay MSState;
 
     /// <summary>
     /// Runs when the bandage step finishes. It stops the timer sound and watch, hides the bandage

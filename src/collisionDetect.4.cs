@@ -6,12 +6,8 @@ using System.Collections.Generic;
 
 public partial class collisionDetect : MonoBehaviour
 {
-    private SoundEffectPlay MSState;
 
 
-    private bool sthethAnim1;
-    private bool sthethAnim2;
-    private int BpValue;
 
 
 
