@@ -28,6 +28,7 @@ public abstract class UITweener : MonoBehaviour
 		PingPong
 	}
 
+	const float Epsilon = 0.0001f;
 	public Method method = Method.Linear;
 	public Style style = Style.Once;
 	public float delay = 0f;
@@ -86,7 +87,7 @@ public abstract class UITweener : MonoBehaviour
 			Sample(Ease(factor));
 			return;
 		}
-		bool finished = direction == Direction.Forward ? factor >= 1 : factor <= 0;
+		bool finished = direction == Direction.Forward ? factor >= 1 - Epsilon : factor <= Epsilon;
 		factor = Math.Max(0, Math.Min(1, factor));
 		Sample(Ease(factor));
 		if (!finished)

@@ -34,8 +34,15 @@ namespace UnityEngine
 		static int frame;
 
 		public static float time { get { return frame * FrameTime; } }
+		/// <summary>How many scenes have been loaded, so a host can let a new scene start.</summary>
+		public static int LoadCount { get; private set; }
 		public static IEnumerable<GameObject> Objects { get { return objects; } }
 		public static IEnumerable<KeyValuePair<string, int>> Prefs { get { return PlayerPrefs.values; } }
+
+		public static IEnumerable<Component> Components(GameObject target)
+		{
+			return target.components.ToArray();
+		}
 
 		public static void RegisterScene(string name, Action builder)
 		{
@@ -347,6 +354,7 @@ namespace UnityEngine
 			loading = true;
 			try { builder(); }
 			finally { loading = false; }
+			LoadCount++;
 			Log("[scene] " + name + " loaded");
 			foreach (MonoBehaviour behaviour in Behaviours())
 				if (!behaviour.awoken && behaviour.gameObject.activeInHierarchy)
