@@ -131,7 +131,7 @@ public partial class collisionDetect : MonoBehaviour
     
     public void StopBugAnim() {
     	print ("Cancel Anim");
-    	CancelInvoke("BugAnims");
+    	CancelInvoke("BugAnim");
     	StopCoroutine("BugAnimStart");
     }
     

@@ -1011,6 +1011,17 @@ public partial class collisionDetect : MonoBehaviour
             GameObject.Find("HandHint").GetComponent<TweenPosition>().to = GameObject.Find("SpoonColl").transform.localPosition;
             GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = true;
         }
+        else if (collisionObject.name == "trayKnife" && this.gameObject.name == "cut")
+        {
+            // The knife on its spot is held there, so dragging it down cuts.
+            collisionObject.gameObject.tag = "NotMove";
+            StaticVariables.knifeBool = true;
+        }
+        else if (collisionObject.name == "dropper" && this.gameObject.name == "dropperColl")
+        {
+            // The dropper on its spot lets a tap drop.
+            StaticVariables.dropperCollide = true;
+        }
         else if (collisionObject.name == "Spoon" && this.gameObject.name == "SpoonColl")
         {
             // The collider is destroyed so the spoon runs this final step only once.
