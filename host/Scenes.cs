@@ -192,7 +192,7 @@ namespace Host
 			Wire(Pop(Picture("SurgeryPopup", 0, 0, false))).click = tools.SurgeryScreenVisible;
 			Wire(Pop(Picture("BloodPressurePopup", 0, 0, false))).click = tools.BloodPressureOkBtn;
 			GameObject machine = Make("SthethoscopeMachine", 600, -279);
-			Slide(machine, new Vector3(600, -279), new Vector3(0, -279));
+			Slide(machine, new Vector3(600, -279), new Vector3(0, -279)).duration = 0.4f;
 			for (int n = 0; n < 3; n++)
 				Picture("SthethoscopeMachine" + n, 0, 0, true, machine);
 			foreach (string organ in new[] { "Throat", "Lungs", "Stomach" })

@@ -118,7 +118,7 @@ namespace Host
 		/// <summary>
 		/// drag NAME TARGET [N]: press on NAME, move onto TARGET (and off and back, N passes in all).
 		/// drag NAME DX DY [STEPS]: press on NAME and move the pointer by DX, DY in STEPS frames.
-		/// Each move is a frame; the release is followed by one.
+		/// The first move is on the pressed point; each move is a frame, and so is the release.
 		/// </summary>
 		void Drag(string[] words)
 		{
@@ -132,6 +132,7 @@ namespace Host
 			Vector3 start = dragged.transform.position;
 			float dx, dy;
 			List<Vector3> moves = new List<Vector3>();
+			moves.Add(start);
 			if (words.Length >= 4 && Number(words[2], out dx) && Number(words[3], out dy))
 			{
 				int steps = words.Length > 4 ? int.Parse(words[4]) : 1;
