@@ -180,8 +180,8 @@ namespace Host
 			bool delivered = false;
 			foreach (Component script in Scripts(target))
 			{
-				MethodInfo info = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (info == null || info.GetParameters().Length != (argument == null ? 0 : 1))
+				MethodInfo info = script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(candidate => candidate.Name == method && candidate.GetParameters().Length == (argument == null ? 0 : 1));
+				if (info == null)
 					continue;
 				object[] args = new object[0];
 				if (argument != null)

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -244,15 +245,17 @@ public class TreatmentTests
 		Assert.True(Play.Get<UnityEngine.UI.Button>("SettingButton").interactable);
 		Assert.False(Play.Get<AudioSource>("BackgroundMusic").isPlaying);
 		Assert.Equal(1, PlayerPrefs.GetInt("Music"));
-		play.Run("wait 3");
-		StaticVariables.SurgeryNumber = 2;
+		FieldInfo[] fields = typeof(StaticVariables).GetFields(BindingFlags.Public | BindingFlags.Static);
+		foreach (FieldInfo field in fields)
+			field.SetValue(null, field.FieldType == typeof(bool) ? (object)(field.Name != "canStich1") : field.FieldType == typeof(int) ? (object)2 : 0.5f);
 		play.Run("click HomeButton");
 		Assert.NotNull(GameObject.Find("Level1"));
-		Assert.Equal(1f, StaticVariables.injuryAlpha1);
-		Assert.False(StaticVariables.canStich2 || StaticVariables.knifeBool);
-		Assert.True(StaticVariables.canStich1);
-		Assert.Equal(1, StaticVariables.CharacterSelect);
-		Assert.Equal(2, StaticVariables.SurgeryNumber);
+		Assert.Equal("buttonSound", Play.Clip("SoundEffects"));
+		foreach (FieldInfo field in fields)
+		{
+			object fresh = field.FieldType == typeof(bool) ? (object)(field.Name == "canStich1") : field.FieldType == typeof(int) ? (object)0 : field.Name.Contains("Alpha") ? 1f : 0f;
+			Assert.Equal(field.Name == "CharacterSelect" || field.Name == "SurgeryNumber" ? 2 : fresh, field.GetValue(null));
+		}
 		play.NoErrors();
 	}
 }
