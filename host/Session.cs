@@ -57,7 +57,7 @@ namespace Host
 				case "send":
 					if (words.Length >= 3)
 					{
-						Send(words[1], words[2], words.Length > 3 ? words[3] : null);
+						Send(words[1], words[2], words.Skip(3).ToArray());
 						return;
 					}
 					break;
@@ -172,7 +172,7 @@ namespace Host
 		}
 
 		/// <summary>A message to the scripts on NAME, as an animation event or a particle system sends it.</summary>
-		void Send(string name, string method, string argument)
+		void Send(string name, string method, string[] arguments)
 		{
 			GameObject target = Find(name);
 			if (target == null)
@@ -180,22 +180,22 @@ namespace Host
 			bool delivered = false;
 			foreach (Component script in Scripts(target))
 			{
-				MethodInfo info = script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(candidate => candidate.Name == method && candidate.GetParameters().Length == (argument == null ? 0 : 1));
+				MethodInfo info = script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(candidate => candidate.Name == method && candidate.GetParameters().Length == arguments.Length);
 				if (info == null)
 					continue;
-				object[] args = new object[0];
-				if (argument != null)
+				object[] args = new object[arguments.Length];
+				for (int i = 0; i < args.Length; i++)
 				{
-					Type type = info.GetParameters()[0].ParameterType;
+					Type type = info.GetParameters()[i].ParameterType;
 					if (typeof(GameObject) == type || typeof(Component).IsAssignableFrom(type))
 					{
-						GameObject found = Find(argument);
+						GameObject found = Find(arguments[i]);
 						if (found == null)
 							return;
-						args = new object[] { type == typeof(GameObject) ? (object)found : found.transform };
+						args[i] = type == typeof(GameObject) ? (object)found : found.transform;
 					}
 					else
-						args = new object[] { Convert.ChangeType(argument, type, CultureInfo.InvariantCulture) };
+						args[i] = Convert.ChangeType(arguments[i], type, CultureInfo.InvariantCulture);
 				}
 				delivered |= Engine.SendMessage(script, method, args);
 			}
