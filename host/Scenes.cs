@@ -147,34 +147,26 @@ namespace Host
 			GameObject spoon = Tool("Spoon", -500, -200);
 			Pop(Picture("Syrup", 0, 0, false, spoon));
 
-			// The spots a tool is dropped on.
-			Spot("OxygenCollider", 150, 300);
-			Spot("pimple1", 300, 300).AddComponent<Image>();
-			Spot("SthethColl", 450, 300);
+			// The spots a tool is dropped on. Cotton, spray and the syringe slide back left from
+			// theirs, so those stand in front, each with a clear way back; the others stand behind.
 			for (int n = 1; n <= 4; n++)
 			{
-				float x = -20 + 120 * n;
-				Spot("InjuryCollider" + n, x, 180);
-				Picture("CottonInjury" + n, x, 180, true);
-				Picture("PlsterInjury" + n, x, 180, true);
-				Picture("tweezerGlass" + n, x, 180, false);
-				Picture("tweezernail" + n, x, 180, false);
-				Picture("tweezerStick" + n, x, 180, false);
-				Spot("SprayDirt" + n, x, 60).AddComponent<Image>();
+				float y = 515 - 120 * n;
+				Spot("InjuryCollider" + n, 200, y);
+				Picture("CottonInjury" + n, 200, y, true);
+				Picture("PlsterInjury" + n, 200, y, true);
+				Picture("tweezerGlass" + n, 200, y, false);
+				Picture("tweezernail" + n, 200, y, false);
+				Picture("tweezerStick" + n, 200, y, false);
+				Spot("SprayDirt" + n, 350, -40 - 120 * n).AddComponent<Image>();
 			}
-			Spot("SkeletonColl1", 100, -60).GetComponent<BoxCollider2D>().enabled = false;
-			Spot("SkeletonColl2", 220, -60).GetComponent<BoxCollider2D>().enabled = false;
-			Spot("bandageColl1", 340, -60).GetComponent<BoxCollider2D>().enabled = false;
-			Spot("bandageColl2", 460, -60).GetComponent<BoxCollider2D>().enabled = false;
-			Spot("BpColl", 100, -180);
-			Spot("ElectricShockColl", 220, -180);
-			Spot("HeadShockColl", 340, -180);
-			Spot("ThroatColl", 460, -180);
-			Spot("LungsAndStomachColl", 100, -300);
-			Spot("SpoonColl", 220, -300);
-			GameObject tray = Spot("Tray", 700, -300);
+			Spot("pimple1", 200, -85).AddComponent<Image>();
+			string[] spots = { "OxygenCollider", "SthethColl", "SkeletonColl1", "SkeletonColl2", "bandageColl1", "bandageColl2", "BpColl", "ElectricShockColl", "HeadShockColl", "ThroatColl", "LungsAndStomachColl", "SpoonColl" };
+			for (int i = 0; i < spots.Length; i++)
+				Spot(spots[i], i < 6 ? 500 : 650, 395 - 120 * (i % 6)).GetComponent<BoxCollider2D>().enabled = !spots[i].StartsWith("Skeleton") && !spots[i].StartsWith("bandage");
+			GameObject tray = Spot("Tray", 950, -330);
 			tray.AddComponent<Image>();
-			Slide(tray, new Vector3(700, -300), new Vector3(400, -300));
+			Slide(tray, new Vector3(950, -330), new Vector3(650, -330));
 			for (int n = 1; n <= 4; n++)
 				Picture("brokenPiece" + n, -60 + 30 * n, 0, false, tray);
 
