@@ -97,7 +97,7 @@ namespace Host
 			particles.SetActive(false);
 
 			// Tool buttons in one column: the first round slides in at the start, the second when
-			// Next is clicked. Each has a child image, and a tool beside it that follows the pointer.
+			// Next is clicked. Each has a child image; its tool waits at its place, hidden, to follow the pointer.
 			string[] firstRound = { "OxygenButton", "TweezerButton", "CottonButton", "SaniplastButton", "SprayButton", "InjectionButton" };
 			string[] secondRound = { "XrayButton", "BandageButton", "HeartBeatButton", "BpButton", "ShockedtButton", "HeadShockedtButton", "ThroatButton", "LungsButton", "StomachButton", "SyrupButton" };
 			float[] secondRoundY = { 300, 200, 100, 100, 0, 0, -100, -100, -100, -200 };
