@@ -180,7 +180,7 @@ namespace Host
 			bool delivered = false;
 			foreach (Component script in Scripts(target))
 			{
-				MethodInfo info = script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(candidate => candidate.Name == method && candidate.GetParameters().Length == arguments.Length);
+				MethodInfo info = Engine.FindMethod(script.GetType(), method, arguments.Length);
 				if (info == null)
 					continue;
 				object[] args = new object[arguments.Length];

@@ -113,11 +113,6 @@ public abstract class UITweener : MonoBehaviour
 		return 7.5625f * (value -= 2.625f / 2.75f) * value + 0.984375f;
 	}
 
-	protected static Vector3 Lerp(Vector3 from, Vector3 to, float value)
-	{
-		return new Vector3(from.x + (to.x - from.x) * value, from.y + (to.y - from.y) * value, from.z + (to.z - from.z) * value);
-	}
-
 	protected abstract void Sample(float value);
 }
 
@@ -128,7 +123,7 @@ public class TweenPosition : UITweener
 
 	protected override void Sample(float value)
 	{
-		transform.localPosition = Lerp(from, to, value);
+		transform.localPosition = Vector3.Lerp(from, to, value);
 	}
 }
 
@@ -139,7 +134,7 @@ public class TweenScale : UITweener
 
 	protected override void Sample(float value)
 	{
-		transform.localScale = Lerp(from, to, value);
+		transform.localScale = Vector3.Lerp(from, to, value);
 	}
 }
 
@@ -151,7 +146,7 @@ public class TweenRotation : UITweener
 
 	protected override void Sample(float value)
 	{
-		Vector3 angles = Lerp(from, to, value);
+		Vector3 angles = Vector3.Lerp(from, to, value);
 		transform.localRotation = Quaternion.Euler(angles.x, angles.y, angles.z);
 	}
 }

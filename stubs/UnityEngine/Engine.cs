@@ -112,9 +112,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frame++;
-			foreach (MonoBehaviour behaviour in Behaviours())
-				if (!behaviour.awoken && behaviour.gameObject.activeInHierarchy)
-					Awake(behaviour);
+			AwakeActive();
 			foreach (MonoBehaviour behaviour in Behaviours())
 				if (Running(behaviour) && !behaviour.started)
 				{
@@ -194,6 +192,14 @@ namespace UnityEngine
 		{
 			behaviour.awoken = true;
 			Message(behaviour, "Awake");
+		}
+
+		/// <summary>Wakes every behaviour on an active object that has not been woken yet.</summary>
+		static void AwakeActive()
+		{
+			foreach (MonoBehaviour behaviour in Behaviours())
+				if (!behaviour.awoken && behaviour.gameObject.activeInHierarchy)
+					Awake(behaviour);
 		}
 
 		static bool Running(MonoBehaviour behaviour)
@@ -356,9 +362,7 @@ namespace UnityEngine
 			finally { loading = false; }
 			LoadCount++;
 			Log("[scene] " + name + " loaded");
-			foreach (MonoBehaviour behaviour in Behaviours())
-				if (!behaviour.awoken && behaviour.gameObject.activeInHierarchy)
-					Awake(behaviour);
+			AwakeActive();
 		}
 
 		static void Message(Component target, string methodName)
@@ -369,7 +373,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
 		/// <summary>Finds a method by name and argument count, private ones and base classes too.</summary>
-		static MethodInfo FindMethod(Type type, string name, int argumentCount)
+		public static MethodInfo FindMethod(Type type, string name, int argumentCount)
 		{
 			string key = type.FullName + "." + name + "/" + argumentCount;
 			MethodInfo found;

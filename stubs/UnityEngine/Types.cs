@@ -43,6 +43,12 @@ namespace UnityEngine
 
 		public Vector3(float x, float y) : this(x, y, 0) { }
 
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+		{
+			t = Math.Max(0f, Math.Min(1f, t));
+			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+		}
+
 		public static Vector3 operator +(Vector3 a, Vector3 b)
 		{
 			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);

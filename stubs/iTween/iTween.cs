@@ -63,7 +63,7 @@ public class iTween : MonoBehaviour
 				to = new Vector3(from.x, from.y, to.z);
 		}
 		float value = seconds > 0 ? Math.Min(1f, (Engine.time - startTime) / seconds) : 1f;
-		Vector3 now = new Vector3(from.x + (to.x - from.x) * value, from.y + (to.y - from.y) * value, from.z + (to.z - from.z) * value);
+		Vector3 now = Vector3.Lerp(from, to, value);
 		if (rotate)
 			transform.localRotation = Quaternion.Euler(now.x, now.y, now.z);
 		else if (isLocal)
