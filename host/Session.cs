@@ -43,7 +43,7 @@ namespace Host
 				case "tap":
 					if (words.Length == 2)
 					{
-						Press(words[1], words[0] == "click" ? (Func<Wiring, Action>)(wiring => wiring.click) : wiring => wiring.down);
+						Press(words[1], words[0] == "click");
 						return;
 					}
 					break;
@@ -105,10 +105,24 @@ namespace Host
 			return handler;
 		}
 
-		void Press(string name, Func<Wiring, Action> pick)
+		/// <summary>
+		/// The event system reaches only an object that is active and whose Image, where it has one,
+		/// is enabled; a Button fires its click only while it is interactable.
+		/// </summary>
+		static bool Reached(GameObject target, bool click)
+		{
+			Image image = target.GetComponent<Image>();
+			Button button = target.GetComponent<Button>();
+			string refusal = !target.activeInHierarchy ? " is inactive" : image != null && !image.enabled ? " is hidden" : click && button != null && !button.interactable ? " is not interactable" : null;
+			if (refusal != null)
+				Engine.Log(target.name + refusal);
+			return refusal == null;
+		}
+
+		void Press(string name, bool click)
 		{
 			GameObject target = Find(name);
-			Action handler = target == null ? null : Handler(target, pick, "press");
+			Action handler = target == null || !Reached(target, click) ? null : Handler(target, click ? (Func<Wiring, Action>)(wiring => wiring.click) : wiring => wiring.down, "press");
 			if (handler == null)
 				return;
 			Engine.Guard(handler);
@@ -123,7 +137,7 @@ namespace Host
 		void Drag(string[] words)
 		{
 			GameObject dragged = Find(words[1]);
-			if (dragged == null)
+			if (dragged == null || !Reached(dragged, false))
 				return;
 			Action onDrag = Handler(dragged, wiring => wiring.drag, "drag");
 			if (onDrag == null)

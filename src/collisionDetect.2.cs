@@ -1019,7 +1019,8 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (collisionObject.name == "dropper" && this.gameObject.name == "dropperColl")
         {
-            // The dropper on its spot lets a tap drop.
+            // The dropper on its spot is held there, shown, and lets a tap drop.
+            GameObject.Find("dropperTray").tag = "NotMove";
             StaticVariables.dropperCollide = true;
         }
         else if (collisionObject.name == "Spoon" && this.gameObject.name == "SpoonColl")

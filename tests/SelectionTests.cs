@@ -70,13 +70,15 @@ public class SelectionTests
 	[Fact]
 	public void SelectionControlsDrawerMusicSoundAndBack()
 	{
-		Play play = new Play("wait 0.1", "click Play", "click SettingButton");
-		Assert.False(Play.Get<UnityEngine.UI.Button>("SettingButton").interactable);
+		Play play = new Play("wait 0.1", "click Play", "click SettingButton", "click SettingButton");
+		Assert.Contains("SettingButton is not interactable", play.Output);
 		Assert.NotNull(Play.Get<TweenPosition>("HomeButton"));
 		play.Run("wait 0.7");
 		Assert.True(Play.Get<UnityEngine.UI.Button>("SettingButton").interactable);
 		Assert.Null(Play.Get<TweenPosition>("SoundButton"));
-		Assert.Equal(250f, Play.Obj("SoundButton").transform.localPosition.y);
+		Assert.Null(Play.Get<TweenPosition>("HomeButton"));
+		Assert.Equal(new Vector3(300, 350, 0), Play.Obj("HomeButton").transform.localPosition);
+		Assert.Equal(new Vector3(300, 250, 0), Play.Obj("SoundButton").transform.localPosition);
 		play.Run("click SoundButton", "click SfxButton");
 		Assert.False(Play.Get<AudioSource>("BackgroundMusic").isPlaying);
 		Assert.Equal("UI/sound_off", Play.Sprite("SoundButton"));

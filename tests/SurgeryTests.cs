@@ -5,12 +5,16 @@ public class SurgeryTests
 {
 	static Play OpenSurgery()
 	{
-		return new Play(Play.ToGamePlay).Run("click SurgeryPopup");
+		Play play = new Play(Play.ToGamePlay).Run(Play.FirstRound).Run("click NextButton", "wait 2.5");
+		return play.Run("drag XrayButton SkeletonColl" + StaticVariables.SurgeryNumber, "wait 3", "click SurgeryPopup");
 	}
 
 	[Fact]
 	public void ThePopupOpensTheSurgeryScreenAndTrayToolsGoOutAndBack()
 	{
+		Play hidden = new Play(Play.ToGamePlay).Run("click SurgeryPopup");
+		Assert.Contains("SurgeryPopup is hidden", hidden.Output);
+		Assert.False(Play.Obj("SurgeryScreen").activeInHierarchy);
 		Play play = OpenSurgery();
 		Assert.False(Play.Obj("SurgeryPopup").activeSelf);
 		Assert.True(Play.Obj("SurgeryScreen").activeInHierarchy);
@@ -47,14 +51,17 @@ public class SurgeryTests
 	[Fact]
 	public void TheDropperOnItsSpotDropsThreeDropsThenTheThirdScreenAndTrayCloseAndTheNeedleMoves()
 	{
-		Play play = OpenSurgery().Run("tap dropper");
-		Assert.False(Play.Shown("drop"));
-		play.Run("drag dropperTray dropperColl", "tap dropper");
+		Play play = OpenSurgery().Run("drag dropperTray dropperColl", "tap dropper");
 		Assert.True(Play.Shown("drop"));
 		Assert.Equal("Dropper", Play.Clip("SoundEffects"));
 		play.Run("tap dropper", "wait 1.1", "tap dropper", "wait 1.1");
 		Assert.True(Play.Obj("ThirdScreen").activeSelf);
+		Assert.True(Play.Shown("dropper") && Play.Shown("dropperbottleOpen"));
+		Assert.False(Play.Shown("dropperTray"));
+		Assert.Equal(Play.Obj("dropperColl").transform.position, Play.Obj("dropper").transform.position);
 		play.Run("tap dropper", "wait 1.1");
+		Assert.False(Play.Shown("dropper"));
+		Assert.True(Play.Shown("dropperTray"));
 		Assert.False(Play.Obj("ThirdScreen").activeSelf);
 		Assert.False(Play.Obj("trayItems").activeSelf);
 		Assert.True(Play.Get<TweenPosition>("needle").enabled);

@@ -127,17 +127,20 @@ public class TreatmentTests
 	[Fact]
 	public void NextAlternatesHeartBeatCheckAndRotatesInnerDiseaseCheck()
 	{
-		Play play = new Play(Play.ToGamePlay);
+		Play play = new Play(Play.ToGamePlay).Run("click NextButton", "wait 2.2");
+		Assert.Contains("NextButton is hidden", play.Output);
+		Assert.Equal(0, PlayerPrefs.GetInt("HeartBeatCheck"));
 		int[] heart = { 1, 0, 1 }, inner = { 1, 2, 0 };
 		string[] pair = { "HeartBeatButton", "BpButton", "HeartBeatButton" }, organ = { "ThroatButton", "LungsButton", "StomachButton" };
 		for (int i = 0; i < 3; i++)
 		{
-			play.Run("click NextButton", "wait 2.2");
+			play.Run(Play.FirstRound).Run("click NextButton", "wait 2.2");
 			Assert.Equal(heart[i], PlayerPrefs.GetInt("HeartBeatCheck"));
 			Assert.Equal(inner[i], PlayerPrefs.GetInt("InnerDiseaseCheck"));
 			Assert.Equal(-500f, Play.Obj(pair[i]).transform.localPosition.x, 1);
 			Assert.Equal(-500f, Play.Obj(organ[i]).transform.localPosition.x, 1);
-			Assert.Equal(i == 0 ? -700f : -500f, Play.Obj("BpButton").transform.localPosition.x, 1);
+			Assert.Equal(pair[i] == "BpButton" ? -500f : -700f, Play.Obj("BpButton").transform.localPosition.x, 1);
+			play.Run("click HomeButton", "click Level1", "wait 1.2");
 		}
 	}
 
