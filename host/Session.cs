@@ -106,23 +106,26 @@ namespace Host
 		}
 
 		/// <summary>
-		/// The event system reaches only an object that is active and whose Image, where it has one,
-		/// is enabled; a Button fires its click only while it is interactable.
+		/// The object named, where the event system would reach it: it is active and its Image, where
+		/// it has one, is enabled; for a click, its Button, where it has one, is interactable.
 		/// </summary>
-		static bool Reached(GameObject target, bool click)
+		GameObject Reach(string name, bool click)
 		{
+			GameObject target = Find(name);
+			if (target == null)
+				return null;
 			Image image = target.GetComponent<Image>();
 			Button button = target.GetComponent<Button>();
 			string refusal = !target.activeInHierarchy ? " is inactive" : image != null && !image.enabled ? " is hidden" : click && button != null && !button.interactable ? " is not interactable" : null;
 			if (refusal != null)
 				Engine.Log(target.name + refusal);
-			return refusal == null;
+			return refusal == null ? target : null;
 		}
 
 		void Press(string name, bool click)
 		{
-			GameObject target = Find(name);
-			Action handler = target == null || !Reached(target, click) ? null : Handler(target, click ? (Func<Wiring, Action>)(wiring => wiring.click) : wiring => wiring.down, "press");
+			GameObject target = Reach(name, click);
+			Action handler = target == null ? null : Handler(target, click ? (Func<Wiring, Action>)(wiring => wiring.click) : wiring => wiring.down, "press");
 			if (handler == null)
 				return;
 			Engine.Guard(handler);
@@ -136,8 +139,8 @@ namespace Host
 		/// </summary>
 		void Drag(string[] words)
 		{
-			GameObject dragged = Find(words[1]);
-			if (dragged == null || !Reached(dragged, false))
+			GameObject dragged = Reach(words[1], false);
+			if (dragged == null)
 				return;
 			Action onDrag = Handler(dragged, wiring => wiring.drag, "drag");
 			if (onDrag == null)
