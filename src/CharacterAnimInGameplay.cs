@@ -79,9 +79,18 @@ public class CharacterAnimInGameplay : MonoBehaviour
 
     void BabySadAnimStart()
     {
-        // Started by name; it does nothing if no coroutine called BabySadAnimationRun exists on
-        // this component.
+        // Started by name, so it must keep the name BabySadAnimationRun and take one argument.
         StartCoroutine("BabySadAnimationRun", character[StaticVariables.CharacterSelect - 1]);
+    }
+    IEnumerator BabySadAnimationRun(GameObject gobject)
+    {
+        // The smile's frames 7 down to 1, 0.1 seconds apart, so it takes 0.7 seconds and stays on
+        // frame 1, the face before the smile.
+        for (int frame = 7; frame >= 1; frame--)
+        {
+            yield return new WaitForSeconds(0.1f);
+            gobject.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Xray Surgery Slicing/3- Gameplay_1/characters/character_" + StaticVariables.CharacterSelect + "/" + frame);
+        }
     }
     // Update is called once per frame
     void Update()

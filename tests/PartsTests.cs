@@ -25,6 +25,10 @@ public class PartsTests
 		Assert.Equal("Xray Surgery Slicing/3- Gameplay_1/characters/character_2/4", Play.Sprite("Character2"));
 		play.Run("wait 0.4");
 		Assert.Equal("Xray Surgery Slicing/3- Gameplay_1/characters/character_2/7", Play.Sprite("Character2"));
+		play.Run("send Patient BabySadAnimStart", "wait 0.4");
+		Assert.Equal("Xray Surgery Slicing/3- Gameplay_1/characters/character_2/4", Play.Sprite("Character2"));
+		play.Run("wait 0.4");
+		Assert.Equal("Xray Surgery Slicing/3- Gameplay_1/characters/character_2/1", Play.Sprite("Character2"));
 		play.Run("send CongratulationPopup eyeCloseAnimation2", "wait 0.5");
 		Assert.True(Play.Shown("FinalEyes2"));
 		play.Run("wait 0.3");
