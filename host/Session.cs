@@ -62,7 +62,7 @@ namespace Host
 					}
 					break;
 				case "wait":
-					if (words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+					if (words.Length == 2 && Number(words[1], out seconds))
 					{
 						Engine.Run(seconds);
 						return;
