@@ -546,10 +546,10 @@ public class TouchTools : MonoBehaviour {
 			GameObject.Find ("ToolHint").GetComponent<Image> ().enabled = false;
 			imageToMove.GetComponent<Image> ().enabled = false;
 			image.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("GamePlay1/button--tweezer");
-			// This expects the TweenScale added just above. If tweenDestroy was false it is the
-			// one still being removed; if none is present, GetComponent returns null and this line
-			// throws.
-			image.GetComponent<TweenScale> ().PlayForward ();
+			// The TweenScale added just above, or the one still being removed. None is present
+			// when another button's bounce kept this one from being added.
+			if (image.GetComponent<TweenScale> () != null)
+				image.GetComponent<TweenScale> ().PlayForward ();
 
 		}else if (image.name == "CottonButton" && image.gameObject.tag != "NotMove") {
 			GameObject.Find ("ToolHint").GetComponent<Image> ().enabled = false;

@@ -48,6 +48,9 @@ public class TreatmentTests
 		Assert.True(Play.Shown("star1"));
 		Assert.Equal(new Vector2(-600, -364), (Vector2)Play.Obj("oxygen").transform.localPosition);
 		Assert.Equal("Untagged", Play.Obj("TweezerButton").tag);
+		// A tweezer dropped short just after another button's bounce still ends its drag.
+		play.Run("drag BandageButton 50 0", "drag TweezerButton 50 0");
+		Assert.False(Play.Shown("tweezer"));
 		play.Run(Play.Tweezer);
 		Assert.True(Play.Shown("star2") && Play.Shown("brokenPiece4"));
 		Assert.Equal("Untagged", Play.Obj("CottonButton").tag);
