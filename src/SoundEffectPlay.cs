@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class SoundEffectPlay : MonoBehaviour {
 	public AudioClip buttonSound;
@@ -17,6 +18,7 @@ public class SoundEffectPlay : MonoBehaviour {
 	public AudioClip jointSnap;
 	public AudioClip Dropper;
 	int number;
+	Queue<int> numbers = new Queue<int>();
 	// Use this for initialization
 	void Start () {
 	}
@@ -26,16 +28,17 @@ public class SoundEffectPlay : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Stores the clip index and schedules playback by method name, so the string must match
-	/// audioplaysound exactly. A second call before the delay ends overwrites number, and both
-	/// pending plays use the latest index.
+	/// Queues the clip index and schedules playback by method name, so the string must match
+	/// audioplaysound exactly. Pending plays take the indexes in the order they were asked for, so
+	/// calls with the same delay each play their own clip.
 	/// </summary>
 	public void audioClipSound(int no, float delay){
-		number = no;
+		numbers.Enqueue(no);
 		Invoke("audioplaysound", delay);
 	}
 	
 	public void audioplaysound(){
+		number = numbers.Dequeue();
 		// Sound plays only while the "Sound" preference is 0; a missing key also reads as 0, so
 		// sound is on by default.
 		if (PlayerPrefs.GetInt ("Sound") == 0) {
