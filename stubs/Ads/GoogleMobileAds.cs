@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads SDK (a plain stand-in, no network): an interstitial that is
-// loaded by LoadAd and used up by Show, and the types the interfaces in Loyalty_Manager.cs name.
+// loaded by LoadAd and used up by Show, and the types the interfaces in PluginTypes.cs name.
 using System;
 
 namespace GoogleMobileAds.Api
