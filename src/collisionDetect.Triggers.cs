@@ -301,7 +301,7 @@ public partial class collisionDetect : MonoBehaviour
                     collisionObject.GetComponent<TweenPosition>().to = new Vector2(-200f, 35f);
                     collisionObject.GetComponent<TweenPosition>().duration = 0.3f;
                     collisionObject.GetComponent<TweenPosition>().enabled = true;
-                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(new EventDelegate.Callback(this.CottonMoveBack));
+                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(CottonMoveBack);
                     if (StaticVariables.CharacterSelect == 1 || StaticVariables.CharacterSelect == 5)
                     {
                         GameObject.Find("Character" + StaticVariables.CharacterSelect).transform.GetChild(0).gameObject.transform.GetChild(6).GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(50, 0);
@@ -345,7 +345,7 @@ public partial class collisionDetect : MonoBehaviour
                     collisionObject.GetComponent<TweenPosition>().to = new Vector2(-200f, 35f);
                     collisionObject.GetComponent<TweenPosition>().duration = 0.3f;
                     collisionObject.GetComponent<TweenPosition>().enabled = true;
-                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(new EventDelegate.Callback(this.CottonMoveBack));
+                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(CottonMoveBack);
                     if (StaticVariables.CharacterSelect == 1 || StaticVariables.CharacterSelect == 5)
                     {
                         GameObject.Find("Character" + StaticVariables.CharacterSelect).transform.GetChild(0).gameObject.transform.GetChild(6).GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(50, 0);
@@ -386,7 +386,7 @@ public partial class collisionDetect : MonoBehaviour
                     collisionObject.GetComponent<TweenPosition>().to = new Vector2(-200f, 35f);
                     collisionObject.GetComponent<TweenPosition>().duration = 0.3f;
                     collisionObject.GetComponent<TweenPosition>().enabled = true;
-                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(new EventDelegate.Callback(this.CottonMoveBack));
+                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(CottonMoveBack);
                     if (StaticVariables.CharacterSelect == 1 || StaticVariables.CharacterSelect == 5)
                     {
                         GameObject.Find("Character" + StaticVariables.CharacterSelect).transform.GetChild(0).gameObject.transform.GetChild(6).GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(50, 0);
@@ -427,7 +427,7 @@ public partial class collisionDetect : MonoBehaviour
                     collisionObject.GetComponent<TweenPosition>().to = new Vector2(-200f, 35f);
                     collisionObject.GetComponent<TweenPosition>().duration = 0.3f;
                     collisionObject.GetComponent<TweenPosition>().enabled = true;
-                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(new EventDelegate.Callback(this.CottonMoveBack));
+                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(CottonMoveBack);
                     if (StaticVariables.CharacterSelect == 1 || StaticVariables.CharacterSelect == 5)
                     {
                         GameObject.Find("Character" + StaticVariables.CharacterSelect).transform.GetChild(0).gameObject.transform.GetChild(6).GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(50, 0);
@@ -583,7 +583,7 @@ public partial class collisionDetect : MonoBehaviour
                     collisionObject.GetComponent<TweenPosition>().to = new Vector2(-200f, -345f);
                     collisionObject.GetComponent<TweenPosition>().duration = 0.3f;
                     collisionObject.GetComponent<TweenPosition>().enabled = true;
-                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(new EventDelegate.Callback(this.SprayMoveBack));
+                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(SprayMoveBack);
                 }
             }
         }
@@ -606,7 +606,7 @@ public partial class collisionDetect : MonoBehaviour
                     collisionObject.GetComponent<TweenPosition>().to = new Vector2(-200f, -345f);
                     collisionObject.GetComponent<TweenPosition>().duration = 0.3f;
                     collisionObject.GetComponent<TweenPosition>().enabled = true;
-                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(new EventDelegate.Callback(this.SprayMoveBack));
+                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(SprayMoveBack);
                 }
             }
         }
@@ -629,7 +629,7 @@ public partial class collisionDetect : MonoBehaviour
                     collisionObject.GetComponent<TweenPosition>().to = new Vector2(-200f, -345f);
                     collisionObject.GetComponent<TweenPosition>().duration = 0.3f;
                     collisionObject.GetComponent<TweenPosition>().enabled = true;
-                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(new EventDelegate.Callback(this.SprayMoveBack));
+                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(SprayMoveBack);
                 }
             }
         }
@@ -652,7 +652,7 @@ public partial class collisionDetect : MonoBehaviour
                     collisionObject.GetComponent<TweenPosition>().to = new Vector2(-200f, -345f);
                     collisionObject.GetComponent<TweenPosition>().duration = 0.3f;
                     collisionObject.GetComponent<TweenPosition>().enabled = true;
-                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(new EventDelegate.Callback(this.SprayMoveBack));
+                    collisionObject.GetComponent<TweenPosition>().AddOnFinished(SprayMoveBack);
                 }
             }
         }

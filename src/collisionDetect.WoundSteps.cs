@@ -70,7 +70,7 @@ public partial class collisionDetect : MonoBehaviour
         GameObject.Find("Cotton").GetComponent<Image>().enabled = false;
         GameObject.Find("star3").GetComponent<Image>().enabled = true;
         GameObject.Find("star3").GetComponent<TweenScale>().enabled = true;
-        GameObject.Find("CottonButton").GetComponent<Image>().sprite = Resources.Load("GamePlay1/button-cotton", typeof(Sprite)) as Sprite;
+        GameObject.Find("CottonButton").GetComponent<Image>().sprite = Resources.Load<Sprite>("GamePlay1/button-cotton");
         // A fresh TweenScale is added each time. If the button already carries one, GetComponent
         // may return the older one, so the settings below would go to that tween instead.
         GameObject.Find("CottonButton").gameObject.AddComponent<TweenScale>();
@@ -103,7 +103,7 @@ public partial class collisionDetect : MonoBehaviour
         GameObject.Find("ToolHint").GetComponent<Image>().enabled = false;
         GameObject.Find("star5").GetComponent<Image>().enabled = true;
         GameObject.Find("star5").GetComponent<TweenScale>().enabled = true;
-        GameObject.Find("SprayButton").GetComponent<Image>().sprite = Resources.Load("GamePlay1/button-spray", typeof(Sprite)) as Sprite;
+        GameObject.Find("SprayButton").GetComponent<Image>().sprite = Resources.Load<Sprite>("GamePlay1/button-spray");
         GameObject.Find("SprayButton").gameObject.AddComponent<TweenScale>();
         GameObject.Find("SprayButton").GetComponent<TweenScale>().from = new Vector2(0.73f, 0.73f);
         GameObject.Find("SprayButton").GetComponent<TweenScale>().to = new Vector2(0.93f, 0.93f);
@@ -164,7 +164,7 @@ public partial class collisionDetect : MonoBehaviour
         GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition = GameObject.Find("OxygenCollider").transform.localPosition;
         GameObject.Find("StarParticles").GetComponent<ParticleSystem>().Play();
 
-        GameObject.Find("OxygenButton").GetComponent<Image>().sprite = Resources.Load("GamePlay1/button-oxygen", typeof(Sprite)) as Sprite;
+        GameObject.Find("OxygenButton").GetComponent<Image>().sprite = Resources.Load<Sprite>("GamePlay1/button-oxygen");
         GameObject.Find("OxygenButton").gameObject.AddComponent<TweenScale>();
         GameObject.Find("OxygenButton").GetComponent<TweenScale>().from = new Vector2(0.73f, 0.73f);
         GameObject.Find("OxygenButton").GetComponent<TweenScale>().to = new Vector2(0.93f, 0.93f);
@@ -197,7 +197,7 @@ public partial class collisionDetect : MonoBehaviour
     IEnumerator TweezerTagChange(GameObject gobject)
     {
         yield return new WaitForSeconds(0.5f);
-        GameObject.Find("TweezerButton").GetComponent<Image>().sprite = Resources.Load("GamePlay1/button--tweezer", typeof(Sprite)) as Sprite;
+        GameObject.Find("TweezerButton").GetComponent<Image>().sprite = Resources.Load<Sprite>("GamePlay1/button--tweezer");
         // tweezer2 is reset to the origin on every call, before the count is checked.
         GameObject.Find("tweezer2").GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 0);
 
@@ -328,6 +328,6 @@ public partial class collisionDetect : MonoBehaviour
         // position animation.
         GameObject.Destroy(GameObject.Find("SaniPlast").GetComponent<TweenRotation>());
         GameObject.Destroy(GameObject.Find("SaniPlast").GetComponent<TweenPosition>());
-        GameObject.Find("SaniplastButton").GetComponent<Image>().sprite = Resources.Load("GamePlay1/button-suniplast", typeof(Sprite)) as Sprite;
+        GameObject.Find("SaniplastButton").GetComponent<Image>().sprite = Resources.Load<Sprite>("GamePlay1/button-suniplast");
     }
 }

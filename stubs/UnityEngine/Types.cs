@@ -125,12 +125,7 @@ namespace UnityEngine
 	{
 		public static T Load<T>(string path) where T : Object
 		{
-			return Load(path, typeof(T)) as T;
-		}
-
-		public static Object Load(string path, Type systemTypeInstance)
-		{
-			return systemTypeInstance == typeof(Sprite) ? new Sprite { name = path } : null;
+			return typeof(T) == typeof(Sprite) ? new Sprite { name = path } as T : null;
 		}
 	}
 
