@@ -197,8 +197,7 @@ public class TouchTools : MonoBehaviour {
 		}else if (image.name == "SprayButton" && image.gameObject.tag != "NotMove") {
 
 			imageToMove = GameObject.Find ("spray");
-			bool isPlaying = GameObject.Find ("SprayEffect").GetComponent<AudioSource> ().isPlaying;
-			if (!isPlaying) 
+			if (!GameObject.Find ("SprayEffect").GetComponent<AudioSource> ().isPlaying)
 				GameObject.Find ("SprayEffect").GetComponent<AudioSource> ().Play ();
 			GameObject.Find ("ToolHint").GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Hints/4");
 			GameObject.Find ("ToolHint").GetComponent<Image> ().enabled = true;
@@ -359,8 +358,7 @@ public class TouchTools : MonoBehaviour {
 
 			GameObject.Find ("dropperbottleOpen").GetComponent<Image> ().enabled = true;
 
-			// The doubled semicolon is an empty statement and has no effect.
-			image.GetComponent<Image> ().enabled = false;;
+			image.GetComponent<Image> ().enabled = false;
 			imageToMove.GetComponent<Image> ().enabled = true;
 			imageToMove.transform.SetAsLastSibling ();
 
@@ -440,8 +438,7 @@ public class TouchTools : MonoBehaviour {
 			if (image.transform.localPosition.y > -140) {
 				if ((Input.mousePosition.y < lastTouchPosition.y)) {
 					image.transform.localPosition = new Vector2(image.transform.localPosition.x,image.transform.localPosition.y-1);
-					bool isPlaying = GameObject.Find ("InjectionInsert").GetComponent<AudioSource> ().isPlaying;
-					if (!isPlaying) 
+					if (!GameObject.Find ("InjectionInsert").GetComponent<AudioSource> ().isPlaying)
 						GameObject.Find ("InjectionInsert").GetComponent<AudioSource> ().Play ();
 					if (image.transform.localPosition.y <= -140) {
 						GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition=GameObject.Find ("pimple1").transform.localPosition;
@@ -882,7 +879,7 @@ public class TouchTools : MonoBehaviour {
 			GameObject.Find ("BoneTreatmentBg").GetComponent<Image> ().enabled = false;
 			ThirdScreen.SetActive (false);
 			GameObject.Find ("trayItems").SetActive (false);
-			GameObject.Find ("needle").GetComponent<TweenPosition> ().enabled = true;;
+			GameObject.Find ("needle").GetComponent<TweenPosition> ().enabled = true;
 
 		}
 	}

@@ -236,7 +236,6 @@ public partial class collisionDetect : MonoBehaviour
         // 0 that takes 60 calls, each showing the next even reading (2, 4, … 120).
         if (BpValue == 120)
         {
-            BpValue = 120;
             // These names must match the strings given to InvokeRepeating. A renamed method keeps
             // its invoke running and is never cancelled.
             CancelInvoke("bpTextAnimation");
