@@ -797,7 +797,6 @@ public partial class collisionDetect : MonoBehaviour
             else if (PlayerPrefs.GetInt("HeartBeatCheck") == 0)
             {
                 GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
-                GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(-150, -100);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().to = GameObject.Find("HeadShockColl").transform.localPosition;
@@ -811,7 +810,6 @@ public partial class collisionDetect : MonoBehaviour
             MSState.audioClipSound(5, 0);
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
             GameObject.Find("BpButton").tag = "NotMove";
-            Destroy(collisionObject.GetComponent<BoxCollider2D>());
             // Each character has its own vertical offset for the cuff, from -75 to -110, and
             // always -100 horizontally. A CharacterSelect outside 1 to 6 leaves the cuff where it
             // was dropped.
@@ -849,7 +847,6 @@ public partial class collisionDetect : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("HeartBeatCheck") == 0)
             {
-                GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(-150, -100);
@@ -901,7 +898,6 @@ public partial class collisionDetect : MonoBehaviour
             else if (PlayerPrefs.GetInt("InnerDiseaseCheck") == 0 || PlayerPrefs.GetInt("InnerDiseaseCheck") == 2)
             {
                 GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
-                GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(-150, -250);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().to = GameObject.Find("LungsAndStomachColl").transform.localPosition;
@@ -945,7 +941,6 @@ public partial class collisionDetect : MonoBehaviour
             else if (PlayerPrefs.GetInt("InnerDiseaseCheck") == 0 || PlayerPrefs.GetInt("InnerDiseaseCheck") == 2)
             {
                 GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
-                GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(-150, -250);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().to = GameObject.Find("LungsAndStomachColl").transform.localPosition;
@@ -958,7 +953,6 @@ public partial class collisionDetect : MonoBehaviour
         {
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
             GameObject.Find("ThroatButton").tag = "NotMove";
-            Destroy(collisionObject.GetComponent<BoxCollider2D>());
             // Sits 140 right of the spot and 175 below it.
             collisionObject.GetComponent<RectTransform>().anchoredPosition = this.gameObject.transform.localPosition + new Vector3(140, -175);
             if (StaticVariables.CharacterSelect == 1 || StaticVariables.CharacterSelect == 5)
@@ -984,7 +978,6 @@ public partial class collisionDetect : MonoBehaviour
         {
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
             GameObject.Find("LungsButton").tag = "NotMove";
-            Destroy(collisionObject.GetComponent<BoxCollider2D>());
             // The tool image is hidden because its screen takes over the view.
             collisionObject.GetComponent<Image>().enabled = false;
             GameObject.Find("LungsScreen").GetComponent<Image>().enabled = true;
@@ -1000,7 +993,6 @@ public partial class collisionDetect : MonoBehaviour
         {
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
             GameObject.Find("StomachButton").tag = "NotMove";
-            Destroy(collisionObject.GetComponent<BoxCollider2D>());
             collisionObject.GetComponent<Image>().enabled = false;
             GameObject.Find("StomachScreen").GetComponent<Image>().enabled = true;
             GameObject.Find("StomachScreen").transform.GetChild(0).gameObject.SetActive(true);
