@@ -12,7 +12,7 @@ public class MainMenuScript : SelteMex.GSSNetworkHandlerDelegate
 {
 
 	public GameObject character;
-	SoundEffectPlay MSState;
+	SoundEffectPlay soundEffects;
 	
 	// Use this for initialization
 	void Awake()
@@ -22,7 +22,7 @@ public class MainMenuScript : SelteMex.GSSNetworkHandlerDelegate
 	void Start()
 	{
 		initializeSDK();
-		MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
+		soundEffects = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
 
 		
 		// Starts polling for an interstitial as soon as the menu opens; see callChartAds.
@@ -193,17 +193,17 @@ public class MainMenuScript : SelteMex.GSSNetworkHandlerDelegate
 	
 	public void LoadLevelSelection()
 	{
-		MSState.audioClipSound(0, 0);
+		soundEffects.audioClipSound(0, 0);
 		Application.LoadLevel("SelectionScene");
 	}
 	public void MoreApps()
 	{
-		MSState.audioClipSound(0, 0);
+		soundEffects.audioClipSound(0, 0);
 		Application.OpenURL(AdNetworkID_Android.MORE_APPS_URL);
 	}
 	public void RateApp()
 	{
-		MSState.audioClipSound(0, 0);
+		soundEffects.audioClipSound(0, 0);
 		Application.OpenURL(AdNetworkID_Android.RateApp_URL);
 	}
 	

@@ -14,14 +14,14 @@ public class SelectionScipt : MonoBehaviour {
 	/// </summary>
 	int characterNo = 1;
 	private static InterstitialAd interstitial;
-	SoundEffectPlay MSState;
+	SoundEffectPlay soundEffects;
 	bool CloudMove1;
 	bool CloudMove2;
 	bool settingClick = true;
 	
 	// Use this for initialization
 	void Start () {
-		MSState = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
+		soundEffects = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
 		
 		Invoke("TweenInstantiate",1);
 		Invoke("TweenInstantiate2",1);
@@ -136,7 +136,7 @@ public class SelectionScipt : MonoBehaviour {
 	
 	public void musicButton(RectTransform image)
 	{
-		MSState.audioClipSound(0, 0);
+		soundEffects.audioClipSound(0, 0);
 		if (PlayerPrefs.GetInt ("Music") == 0) {
 			GameObject.Find("BackgroundMusic").GetComponent<AudioSource>().Pause ();
 			image.gameObject.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("UI/sound_off");
@@ -156,7 +156,7 @@ public class SelectionScipt : MonoBehaviour {
 	/// </summary>
 	public void settingBtnClick()
 	{
-		MSState.audioClipSound(0, 0);
+		soundEffects.audioClipSound(0, 0);
 		GameObject.Find ("SettingButton").GetComponent<UnityEngine.UI.Button> ().interactable = false;
 		if (settingClick)
 		{
@@ -206,7 +206,7 @@ public class SelectionScipt : MonoBehaviour {
 	/// </summary>
 	public void SoundButton()
 	{
-		MSState.audioClipSound(0, 0);
+		soundEffects.audioClipSound(0, 0);
 		if (PlayerPrefs.GetInt ("Sound") == 0) {
 			PlayerPrefs.SetInt ("Sound", 1);
 			
@@ -221,7 +221,7 @@ public class SelectionScipt : MonoBehaviour {
 	/// </summary>
 	public void backButton()
 	{
-		MSState.audioClipSound(0, 0);
+		soundEffects.audioClipSound(0, 0);
 		Destroy (GameObject.Find ("AppTrackerAndroid"));
 		Destroy (GameObject.Find ("Chartboost"));
 		Destroy (GameObject.Find ("BackgroundMusic"));
@@ -230,7 +230,7 @@ public class SelectionScipt : MonoBehaviour {
 	
 	public void LoadLevel(int characterNo)
 	{
-		MSState.audioClipSound(0, 0);
+		soundEffects.audioClipSound(0, 0);
 		// A patient can be picked when it is at most one past the unlock count. For example, with
 		// UnlockCharacters 2, patients 1 to 3 are open.
 		if(PlayerPrefs.GetInt("UnlockCharacters") >= characterNo - 1)

@@ -16,7 +16,7 @@ public class TouchTools : MonoBehaviour {
 	/// </summary>
 	GameObject imageToMove;
 	private Vector2 lastTouchPosition;
-	private SoundEffectPlay MSState;
+	private SoundEffectPlay soundEffects;
 	private int bugPressed;
 	private bool bugTouch;
 	public GameObject SurgeryScreen;
@@ -39,7 +39,7 @@ public class TouchTools : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		MSState = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
+		soundEffects = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
 
 		// A missing "Music" key reads as 0, so music plays by default. Any stored value other than
 		// 0 or 1 leaves the music source and the button sprite untouched.
@@ -703,7 +703,7 @@ public class TouchTools : MonoBehaviour {
 	public void BugPointerDown(RectTransform image){
 		image.GetComponent<Image> ().enabled = false;
 		image.transform.GetChild (0).GetComponent<Image> ().enabled = true;
-		MSState.audioClipSound(8,0.0f);
+		soundEffects.audioClipSound(8,0.0f);
 		bugPressed++;
 		if (bugPressed == 3 && !bugTouch) {
 			bugTouch = true;
@@ -780,7 +780,7 @@ public class TouchTools : MonoBehaviour {
 	/// </summary>
 	public void NextButtonClick(RectTransform image)
 	{
-		MSState.audioClipSound(0,0.0f);
+		soundEffects.audioClipSound(0,0.0f);
 		image.GetComponent<Button> ().interactable = false;
 		image.GetComponent<Image> ().enabled=false;
 		GameObject.Find ("InjectionButton").GetComponent<TweenPosition> ().delay = 0.2f;
@@ -837,7 +837,7 @@ public class TouchTools : MonoBehaviour {
 
 	}
 	public void SurgeryScreenVisible(){
-		MSState.audioClipSound(0,0.0f);
+		soundEffects.audioClipSound(0,0.0f);
 		GameObject.Find ("SurgeryPopup").SetActive (false);
 		SurgeryScreen.SetActive (true);
 
@@ -852,7 +852,7 @@ public class TouchTools : MonoBehaviour {
 	public void dropperPointerDown(RectTransform image){
 		print ("Drop Down");
 		if (StaticVariables.dropperCollide && dropperCount < 3) {
-			MSState.audioClipSound(14,0.0f);
+			soundEffects.audioClipSound(14,0.0f);
 			dropperCount++;
 			StaticVariables.dropperCollide= false;
 			GameObject.Find ("drop").GetComponent<Image> ().enabled = true;
@@ -890,7 +890,7 @@ public class TouchTools : MonoBehaviour {
 	/// finishes last.
 	/// </summary>
 	public void settingBtnClick(){
-		MSState.audioClipSound(0,0.0f);
+		soundEffects.audioClipSound(0,0.0f);
 		GameObject.Find ("SettingButton").GetComponent<Button>().interactable=false;
 		if (settingClick) {
 			settingClick = false;
@@ -932,7 +932,7 @@ public class TouchTools : MonoBehaviour {
 	}
 
 	public void BloodPressureOkBtn(){
-		MSState.audioClipSound(0,0.0f);
+		soundEffects.audioClipSound(0,0.0f);
 		GameObject.Find ("BloodPressurePopup").SetActive (false);
 		if (PlayerPrefs.GetInt ("HeartBeatCheck") == 1) {
 			GameObject.Find ("ShockedtButton").tag = "Untagged";
@@ -956,7 +956,7 @@ public class TouchTools : MonoBehaviour {
 	/// reloads.
 	/// </summary>
 	public void musicButton(RectTransform image) {
-		MSState.audioClipSound(0,0.0f);
+		soundEffects.audioClipSound(0,0.0f);
 		if (PlayerPrefs.GetInt ("Music") == 0) {
 			GameObject.Find ("BackgroundMusic").GetComponent<AudioSource> ().Pause ();
 			image.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite>("UI/sound_off");
@@ -968,7 +968,7 @@ public class TouchTools : MonoBehaviour {
 		}
 	}
 	public void HomeButtonClick(){
-		MSState.audioClipSound(0,0.0f);
+		soundEffects.audioClipSound(0,0.0f);
 		// The static variables are reset after the load request. LoadLevel does not switch scenes
 		// before this method returns, so the reset still happens.
 		Application.LoadLevel ("SelectionScene");

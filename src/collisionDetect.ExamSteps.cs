@@ -27,7 +27,7 @@ public partial class collisionDetect : MonoBehaviour
         gobject.GetComponent<TweenPosition>().enabled = true;
         yield return new WaitForSeconds(0.3f);
 
-        MSState.audioClipSound(10, 0);
+        soundEffects.audioClipSound(10, 0);
 
         // This waits until the 0.3 s slide has finished. Once the object is inactive,
         // GameObject.Find can no longer reach it.
@@ -123,7 +123,7 @@ public partial class collisionDetect : MonoBehaviour
         yield return new WaitForSeconds(0.3f);
 
 
-        MSState.audioClipSound(10, 0);
+        soundEffects.audioClipSound(10, 0);
         GameObject.Find("Sthethoscope").GetComponent<Image>().enabled = false;
         // One particle system is shared by all steps and moved to each step's spot before playing.
         GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition = new Vector2(152, 59);
@@ -241,7 +241,7 @@ public partial class collisionDetect : MonoBehaviour
             CancelInvoke("bpTextAnimation");
             CancelInvoke("BpAnimation");
             GameObject.Find("BPText").GetComponent<Text>().text = BpValue.ToString();
-            MSState.audioClipSound(10, 0);
+            soundEffects.audioClipSound(10, 0);
             GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition = new Vector2(111, 90);
             GameObject.Find("StarParticles").GetComponent<ParticleSystem>().Play();
             // Adding the tween here rather than reusing one lets each tool carry its own one-off

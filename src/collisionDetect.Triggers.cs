@@ -18,7 +18,7 @@ public partial class collisionDetect : MonoBehaviour
         // nothing on any other spot.
         if (collisionObject.name == "oxygen" && this.gameObject.name == "OxygenCollider")
         {
-            MSState.audioClipSound(1, 0);
+            soundEffects.audioClipSound(1, 0);
             GameObject.Find("OxygenButton").tag = "NotMove";
             // Destroying the tool's collider rather than disabling it keeps the oxygen step from
             // firing again for the rest of the scene.
@@ -45,7 +45,7 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (collisionObject.name == "tweezer" && this.gameObject.name == "InjuryCollider1")
         {
-            MSState.audioClipSound(2, 0);
+            soundEffects.audioClipSound(2, 0);
             GameObject.Find("TweezerButton").tag = "NotMove";
             // Clearing the tag lets the carried piece be dragged to the Tray; it is set back to
             // NotMove when the piece is dropped there.
@@ -102,7 +102,7 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (collisionObject.name == "tweezer" && this.gameObject.name == "InjuryCollider2")
         {
-            MSState.audioClipSound(2, 0);
+            soundEffects.audioClipSound(2, 0);
             GameObject.Find("TweezerButton").tag = "NotMove";
             GameObject.Find("tweezer2").tag = "Untagged";
             GameObject.Find("Tray").GetComponent<TweenPosition>().PlayForward();
@@ -145,7 +145,7 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (collisionObject.name == "tweezer" && this.gameObject.name == "InjuryCollider3")
         {
-            MSState.audioClipSound(2, 0);
+            soundEffects.audioClipSound(2, 0);
             GameObject.Find("TweezerButton").tag = "NotMove";
             GameObject.Find("tweezer2").tag = "Untagged";
             GameObject.Find("Tray").GetComponent<TweenPosition>().PlayForward();
@@ -188,7 +188,7 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (collisionObject.name == "tweezer" && this.gameObject.name == "InjuryCollider4")
         {
-            MSState.audioClipSound(2, 0);
+            soundEffects.audioClipSound(2, 0);
             GameObject.Find("TweezerButton").tag = "NotMove";
             GameObject.Find("tweezer2").tag = "Untagged";
             GameObject.Find("Tray").GetComponent<TweenPosition>().PlayForward();
@@ -448,7 +448,7 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (collisionObject.name == "SaniPlast" && this.gameObject.name == "InjuryCollider1")   //for Plastar
         {
-            MSState.audioClipSound(3, 0);
+            soundEffects.audioClipSound(3, 0);
             GameObject.Find("ToolHint").GetComponent<Image>().enabled = false;
             // The timer sound goes with the watch shown below.
             GameObject.Find("TimerSound").GetComponent<AudioSource>().Play();
@@ -482,7 +482,7 @@ public partial class collisionDetect : MonoBehaviour
         // for Plastars
         else if (collisionObject.name == "SaniPlast" && this.gameObject.name == "InjuryCollider2")   //for Plastar
         {
-            MSState.audioClipSound(3, 0);
+            soundEffects.audioClipSound(3, 0);
             GameObject.Find("ToolHint").GetComponent<Image>().enabled = false;
             GameObject.Find("SaniplastButton").tag = "NotMove";
             GameObject.Find("PlsterInjury2").GetComponent<Image>().enabled = false;
@@ -508,7 +508,7 @@ public partial class collisionDetect : MonoBehaviour
         // for Plastar
         else if (collisionObject.name == "SaniPlast" && this.gameObject.name == "InjuryCollider3")   //for Plastar
         {
-            MSState.audioClipSound(3, 0);
+            soundEffects.audioClipSound(3, 0);
             GameObject.Find("ToolHint").GetComponent<Image>().enabled = false;
             GameObject.Find("SaniplastButton").tag = "NotMove";
             GameObject.Find("PlsterInjury3").GetComponent<Image>().enabled = false;
@@ -534,7 +534,7 @@ public partial class collisionDetect : MonoBehaviour
         // for Plastar
         else if (collisionObject.name == "SaniPlast" && this.gameObject.name == "InjuryCollider4")   //for Plastar
         {
-            MSState.audioClipSound(3, 0);
+            soundEffects.audioClipSound(3, 0);
             GameObject.Find("ToolHint").GetComponent<Image>().enabled = false;
             GameObject.Find("SaniplastButton").tag = "NotMove";
             GameObject.Find("PlsterInjury4").GetComponent<Image>().enabled = false;
@@ -675,7 +675,7 @@ public partial class collisionDetect : MonoBehaviour
             // and 50 below SkeletonColl2, or a fixed (0, -200) for SkeletonColl1.
             if (this.gameObject.name == "SkeletonColl1" || this.gameObject.name == "SkeletonColl2")
             {
-                MSState.audioClipSound(11, 0);
+                soundEffects.audioClipSound(11, 0);
                 // Destroying the collider keeps the X-ray from triggering on the second skeleton
                 // spot after the first.
                 Destroy(collisionObject.GetComponent<BoxCollider2D>());
@@ -720,7 +720,7 @@ public partial class collisionDetect : MonoBehaviour
             // Either bandage fits either bandage spot; the pairing is not checked.
             if (this.gameObject.name == "bandageColl1" || this.gameObject.name == "bandageColl2")
             {
-                MSState.audioClipSound(3, 0);
+                soundEffects.audioClipSound(3, 0);
                 GameObject.Find("TimerSound").GetComponent<AudioSource>().Play();
                 GameObject.Find("BandageButton").tag = "NotMove";
                 // Moves the bandage to sibling index 7. In UGUI, later siblings draw on top, so
@@ -776,7 +776,7 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (collisionObject.name == "Sthethoscope" && this.gameObject.name == "SthethColl")
         {
-            MSState.audioClipSound(5, 0);
+            soundEffects.audioClipSound(5, 0);
             // The collider is destroyed so the stethoscope cannot trigger again.
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
             GameObject.Find("HeartBeatButton").tag = "NotMove";
@@ -807,7 +807,7 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (collisionObject.name == "BpTool" && this.gameObject.name == "BpColl")
         {
-            MSState.audioClipSound(5, 0);
+            soundEffects.audioClipSound(5, 0);
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
             GameObject.Find("BpButton").tag = "NotMove";
             // Each character has its own vertical offset for the cuff, from -75 to -110, and
@@ -879,11 +879,11 @@ public partial class collisionDetect : MonoBehaviour
             // Characters 1, 3 and 5 play sound 7, while 2, 4 and 6 play sound 6.
             if (StaticVariables.CharacterSelect == 1 || StaticVariables.CharacterSelect == 3 || StaticVariables.CharacterSelect == 5)
             {
-                MSState.audioClipSound(7, 0);
+                soundEffects.audioClipSound(7, 0);
             }
             else if (StaticVariables.CharacterSelect == 2 || StaticVariables.CharacterSelect == 4 || StaticVariables.CharacterSelect == 6)
             {
-                MSState.audioClipSound(6, 0);
+                soundEffects.audioClipSound(6, 0);
             }
             // InnerDiseaseCheck 1 leads to the throat spot, and 0 or 2 to the shared lungs and
             // stomach spot. Any other value leaves the hint without a new target.
@@ -924,11 +924,11 @@ public partial class collisionDetect : MonoBehaviour
             }
             if (StaticVariables.CharacterSelect == 1 || StaticVariables.CharacterSelect == 3 || StaticVariables.CharacterSelect == 5)
             {
-                MSState.audioClipSound(7, 0);
+                soundEffects.audioClipSound(7, 0);
             }
             else if (StaticVariables.CharacterSelect == 2 || StaticVariables.CharacterSelect == 4 || StaticVariables.CharacterSelect == 6)
             {
-                MSState.audioClipSound(6, 0);
+                soundEffects.audioClipSound(6, 0);
             }
             if (PlayerPrefs.GetInt("InnerDiseaseCheck") == 1)
             {
@@ -1060,7 +1060,7 @@ public partial class collisionDetect : MonoBehaviour
             {
                 collisionObject.GetComponent<RectTransform>().anchoredPosition = this.gameObject.transform.localPosition + new Vector3(92, 40);
             }
-            MSState.audioClipSound(9, 0);
+            soundEffects.audioClipSound(9, 0);
             // SpoonAnimationComplete gets the spoon and is looked up by name.
             StartCoroutine("SpoonAnimationComplete", collisionObject.gameObject);
             if (StaticVariables.CharacterSelect == 1 || StaticVariables.CharacterSelect == 5)

@@ -18,7 +18,7 @@ public partial class collisionDetect : MonoBehaviour
         GameObject.Find("StarParticles").GetComponent<ParticleSystem>().Play();
         GameObject.Find("HandHint").GetComponent<Image>().enabled = true;
 
-        MSState.audioClipSound(10, 0);
+        soundEffects.audioClipSound(10, 0);
 
         GameObject.Find("TimerSound").GetComponent<AudioSource>().Stop();
         // The TweenRotation is removed from the watch hand, not just disabled, so the hand stops
@@ -84,7 +84,7 @@ public partial class collisionDetect : MonoBehaviour
         // not raise a compile error.
         StartCoroutine("ButtonTweenDestroy", GameObject.Find("CottonButton"));
 
-        MSState.audioClipSound(10, 0);
+        soundEffects.audioClipSound(10, 0);
 
         // Clearing the tag on the next tool's button is what unlocks that tool for use.
         GameObject.Find("SaniplastButton").tag = "Untagged";
@@ -112,7 +112,7 @@ public partial class collisionDetect : MonoBehaviour
         StartCoroutine("ButtonTweenDestroy", GameObject.Find("SprayButton"));
 
 
-        MSState.audioClipSound(10, 0);
+        soundEffects.audioClipSound(10, 0);
 
         GameObject.Find("InjectionButton").tag = "Untagged";
 
@@ -157,7 +157,7 @@ public partial class collisionDetect : MonoBehaviour
         GameObject.Find("star1").GetComponent<Image>().enabled = true;
         GameObject.Find("star1").GetComponent<TweenScale>().enabled = true;
 
-        MSState.audioClipSound(10, 0);
+        soundEffects.audioClipSound(10, 0);
 
         // The star burst is placed at OxygenCollider, not at the mask, because by now the mask has
         // been moved away.
@@ -208,7 +208,7 @@ public partial class collisionDetect : MonoBehaviour
         }
         else if (StaticVariables.BrokenGlassCount == 4)
         {
-            MSState.audioClipSound(10, 0);
+            soundEffects.audioClipSound(10, 0);
 
             // All four injury colliders are turned back on for the next tool.
             GameObject.Find("InjuryCollider1").GetComponent<BoxCollider2D>().enabled = true;
@@ -261,7 +261,7 @@ public partial class collisionDetect : MonoBehaviour
         GameObject.Find("StarParticles").GetComponent<ParticleSystem>().Play();
         GameObject.Find("TimerSound").GetComponent<AudioSource>().Stop();
 
-        MSState.audioClipSound(12, 0);
+        soundEffects.audioClipSound(12, 0);
 
 
 
@@ -315,7 +315,7 @@ public partial class collisionDetect : MonoBehaviour
             // This extra 0.3 s wait only happens on the fourth plaster. On that path the image is
             // hidden 0.6 s after the tween begins instead of 0.3 s.
             yield return new WaitForSeconds(0.3f);
-            MSState.audioClipSound(10, 0);
+            soundEffects.audioClipSound(10, 0);
             // Unlocks the spray as the next tool.
             GameObject.Find("SprayButton").tag = "Untagged";
         }

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 
 public partial class collisionDetect : MonoBehaviour {
-	private SoundEffectPlay MSState;
+	private SoundEffectPlay soundEffects;
 	public GameObject particlesEmit;
 	private bool sthethAnim1 = false;
 	private bool sthethAnim2 = false;
@@ -17,7 +17,7 @@ public partial class collisionDetect : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Start throws if no object named SoundEffects exists in the scene.
-		MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();	
+		soundEffects = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();	
 	}
 
 	/// <summary>
